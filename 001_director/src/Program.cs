@@ -55,6 +55,8 @@ namespace director
                 result = Console.ReadLine();
             }
 
+            // Subscribed once, before any file thread raises the event, so each message is printed once.
+            unEvent += new threadDelegate(afisare_mesaj);
             if(result == "y" || result == "Y")
                 stergere(path);
 
@@ -92,9 +94,6 @@ namespace director
             // One thread per file; file threads are started and never joined, so this method can
             // return before the files are gone.
             Thread[] deleteT = new Thread[files.Length];
-            // Subscribes on every call, including each recursive one, so each message is printed
-            // once per subscription made so far.
-            unEvent += new threadDelegate(afisare_mesaj);
 
             //Deleting each file 
             for (int i = 0; i < files.Length; i++)
