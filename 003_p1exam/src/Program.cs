@@ -18,7 +18,7 @@ namespace p1exam
         static Differ diferit = null;
         /// <summary>
         /// Compares one chunk of both files; interv is an int[2] holding the first and last byte
-        /// offsets of the chunk.
+        /// offsets of the chunk (an empty chunk has last = first - 1).
         /// </summary>
         public void comparare(object interv)
         {
@@ -33,20 +33,16 @@ namespace p1exam
                    FileStream file2 = new FileStream(path2, FileMode.Open, FileAccess.Read);
                    file1.Seek(date[0], SeekOrigin.Begin);
                    file2.Seek(date[0], SeekOrigin.Begin);
-                   // The buffers hold last minus first plus one bytes, one more than the Read
-                   // calls below ask for.
                    byte[] text1 = new byte[date[1] - date[0]+1];
                    byte[] text2 = new byte[date[1] - date[0]+1];
-                   file1.Read(text1, 0, date[1]-date[0]);
-                   file2.Read(text2, 0, date[1]-date[0]);
+                   file1.Read(text1, 0, text1.Length);
+                   file2.Read(text2, 0, text2.Length);
                    for (int i=0;i<text1.Length;i++)
                    {
                        if ((text1[i] != text2[i])) 
                        { 
                            diferit = new Differ();
-                           // Pozitie is the index inside this chunk, not the offset in the file,
-                           // so equal values can come from different chunks.
-                           diferit.Pozitie = i;
+                           diferit.Pozitie = date[0] + i;
                            diferit.Bit_diferit = text1[i];
                            lock (colectie)
                            { 
@@ -66,44 +62,39 @@ namespace p1exam
                 Console.WriteLine("Sunt egale ca dimensiune!!!");
                 size = (int)file1.Length;
                 Random gen1 = new Random();
-                random = gen1.Next(0, size);
-                // Zero would divide by zero below; an exact multiple skips the comparison and
-                // writes no XML.
-                if (random != 0 && (size%random != 0))
+                random = gen1.Next(1, size + 1);
+                int[] interval= new int[2];
+                int i=0;
+                // For example size 10 and random 3 give cat 3 and rest 1.
+                cat = size / random;
+                rest = size-random*cat;
+                Thread[] t=new Thread[cat+2];
+                interval[0] = 0;
+                for (i = 0; i < cat; i++)
                 {
-                    int[] interval= new int[2];
-                    int i=0;
-                    // For example size 10 and random 3 give cat 3 and rest 1.
-                    cat = size / random;
-                    rest = size-random*cat;
-                    Thread[] t=new Thread[cat+2];
-                    interval[0] = 0;
-                    for (i = 0; i < cat; i++)
-                    {
-                        if (i != 0) interval[0] = interval[0] + random+1;
-                        interval[1] = interval[1] + random;
-                        Console.WriteLine("Pozitii inainte de apel:" + interval[0] + " to " + interval[1]);
-                        t[i] = new Thread(new ParameterizedThreadStart(ob.comparare));
-                        // Clone gives each thread its own copy, since interval keeps changing in
-                        // this loop.
-                        t[i].Start(interval.Clone());
-                    }
-                    interval[0] = interval[1] + 1;
-                    interval[1] = interval[1] + rest;
-                    // Index cat is never used, hence the null check before Join.
-                    t[i + 1] = new Thread(new ParameterizedThreadStart(ob.comparare));
-                    t[i + 1].Start(interval.Clone());
-                    foreach (Thread th in t)
-                    {
-                        if (th != null) th.Join();
-                    }
-                    XmlSerializer serializer = new XmlSerializer(typeof(List<Differ>));
-                    TextWriter text=new StreamWriter("list.xml");
-                    serializer.Serialize(text, colectie);
-                    text.Close();
-                    file1.Close();
-                    file2.Close();
+                    if (i != 0) interval[0] = interval[0] + random;
+                    interval[1] = interval[0] + random - 1;
+                    Console.WriteLine("Pozitii inainte de apel:" + interval[0] + " to " + interval[1]);
+                    t[i] = new Thread(new ParameterizedThreadStart(ob.comparare));
+                    // Clone gives each thread its own copy, since interval keeps changing in
+                    // this loop.
+                    t[i].Start(interval.Clone());
                 }
+                interval[0] = interval[1] + 1;
+                interval[1] = interval[1] + rest;
+                // Index cat is never used, hence the null check before Join.
+                t[i + 1] = new Thread(new ParameterizedThreadStart(ob.comparare));
+                t[i + 1].Start(interval.Clone());
+                foreach (Thread th in t)
+                {
+                    if (th != null) th.Join();
+                }
+                XmlSerializer serializer = new XmlSerializer(typeof(List<Differ>));
+                TextWriter text=new StreamWriter("list.xml");
+                serializer.Serialize(text, colectie);
+                text.Close();
+                file1.Close();
+                file2.Close();
             }
             else Console.WriteLine("Nu sunt egale ca dimensiune!!!");
             Console.ReadKey();
