@@ -70,7 +70,7 @@ namespace sortare_thread_win
                 else
                 {
                     // Odd pass compares pairs starting at 1, 3...; N=6 gives 1, 3.
-                    for (int z = 0; z < N / 2 - 1; z++)
+                    for (int z = 0; z < N / 2; z++)
                     {
                         threads[z] = new Thread(sort);
                         threads[z].Start(z * 2 + 1);
