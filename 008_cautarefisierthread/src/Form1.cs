@@ -7,7 +7,6 @@ namespace cautare_fisier_thread
 {
     public partial class Form1 : Form
     {
-        FileStream fs = new FileStream("text.txt", FileMode.Open,FileAccess.Read);
         StreamReader sr;
         int nrapar = 0;
         public Form1()
@@ -23,13 +22,14 @@ namespace cautare_fisier_thread
 
         private void buttonIncarcare_Click(object sender, EventArgs e)
         {
-            StreamWriter sw = new StreamWriter(fs);
+            StreamWriter sw = new StreamWriter("text.txt");
 
             for (int i = 0; i < 10; i++)
             {
                 sw.WriteLine("Linia {0}",i);
                 sw.Flush();
             }
+            sw.Close();
 
 
             labelInformatii.Text = "S-a incarcat fisierul!";
@@ -72,12 +72,13 @@ namespace cautare_fisier_thread
             // Handles at most ten lines, stopping earlier at end of file.
             for (int nrl = 0; nrl < 10 && !sr.EndOfStream; nrl++)
             {
-                cauta(nrl + 1);
                 targets[nrl] = new Thread(new ParameterizedThreadStart(cauta));
                 string mesaj1 = "Thread-ul " + (nrl + 1) + "  a inceput executia la " + DateTime.Now.Hour + ":"
                 + DateTime.Now.Minute + ":" + DateTime.Now.Second;
                 listBoxInformatii.Items.Add(mesaj1);
                 targets[nrl].Start(nrl + 1);
+                // Join keeps the threads in line order, each reading the next line.
+                targets[nrl].Join();
                 string mesaj2 = "Thread-ul " + (nrl + 1) + " a terminat executia la " + DateTime.Now.Hour + ":"
                 + DateTime.Now.Minute + ":" + DateTime.Now.Second;
                 listBoxInformatii.Items.Add(mesaj2);
