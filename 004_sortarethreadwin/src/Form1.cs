@@ -7,9 +7,10 @@ namespace sortare_thread_win
     public partial class Form1 : Form
     {
         /// <summary>
-        /// Fixed at 15 slots, so the entered count must not exceed 15.
+        /// Made anew at each Sortare, with as many slots as the entered count.
         /// </summary>
         public int[] v = new int[15];
+        int N;
         public delegate void threadDelegate(int[] message);
         public event threadDelegate unEvent;
         public Form1()
@@ -24,9 +25,16 @@ namespace sortare_thread_win
 
         private void buttonSortare_Click(object sender, EventArgs e)
         {
-            int N, i, j;
+            int i, j;
 
             N = int.Parse(textBoxDimensiune.Text);
+            // With fewer than N values in [min, max) the loop below would never end.
+            if (int.Parse(textBoxMaxim.Text) - int.Parse(textBoxMinim.Text) < N)
+            {
+                listBox1.Items.Add("Intervalul nu are " + N + " valori distincte!");
+                return;
+            }
+            v = new int[Math.Max(N, 0)];
             for (i = 0; i < N;)
             {
                 bool ok = true;
@@ -86,10 +94,10 @@ namespace sortare_thread_win
             int aux;
             int poq = int.Parse(poz.ToString());
 
-            lock (textBoxDimensiune.Text)
+            lock (v)
             {
                 // Skips the last index, which has no right neighbour.
-                if (poz.ToString() != (int.Parse(textBoxDimensiune.Text) - 1).ToString())
+                if (poz.ToString() != (N - 1).ToString())
                 {
                     if (v[poq] > v[poq + 1])
                     {
@@ -98,7 +106,8 @@ namespace sortare_thread_win
                         v[poq + 1] = aux;
 
 
-                        unEvent(v);
+                        // The list is the UI thread's: afis runs there, later, on a copy of this step.
+                        BeginInvoke(unEvent, v.Clone());
                     }
                 }
             }

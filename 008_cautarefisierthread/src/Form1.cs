@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Threading;
 using System.Windows.Forms;
 using System.IO;
@@ -9,6 +10,10 @@ namespace cautare_fisier_thread
     {
         StreamReader sr;
         int nrapar = 0;
+        // The threads touch no control: they read the word from cuvant and leave their lines in
+        // gasite, which the UI thread lists after each Join.
+        string cuvant;
+        List<string> gasite = new List<string>();
         public Form1()
         {
             InitializeComponent();
@@ -49,12 +54,12 @@ namespace cautare_fisier_thread
             {
                 // Both sides are lowercased, so "Linia" matches "linia"; words are split on single
                 // spaces only.
-                if (cuvinte[cuv].ToLower() == textBoxCuvant.Text.ToString().ToLower())
+                if (cuvinte[cuv].ToLower() == cuvant.ToLower())
                 {
                     nrapar++;
                     // Word index is 1-based: in "Linia 3", searching "linia" gives "pozitia 1".
                     string nl = "Linia " + linie.ToString() + ", pozitia " + (cuv+1);
-                    listBoxInformatii.Items.Add(nl);
+                    gasite.Add(nl);
                 }
 
             }
@@ -68,6 +73,7 @@ namespace cautare_fisier_thread
             // Reset count and list so each search reports only its own matches.
             nrapar = 0;
             listBoxInformatii.Items.Clear();
+            cuvant = textBoxCuvant.Text;
 
             // Handles at most ten lines, stopping earlier at end of file.
             for (int nrl = 0; nrl < 10 && !sr.EndOfStream; nrl++)
@@ -79,6 +85,8 @@ namespace cautare_fisier_thread
                 targets[nrl].Start(nrl + 1);
                 // Join keeps the threads in line order, each reading the next line.
                 targets[nrl].Join();
+                listBoxInformatii.Items.AddRange(gasite.ToArray());
+                gasite.Clear();
                 string mesaj2 = "Thread-ul " + (nrl + 1) + " a terminat executia la " + DateTime.Now.Hour + ":"
                 + DateTime.Now.Minute + ":" + DateTime.Now.Second;
                 listBoxInformatii.Items.Add(mesaj2);
