@@ -50,6 +50,8 @@ namespace p1exam
                            }
                        }
                    }
+                   file1.Close();
+                   file2.Close();
             }
         }
         static void Main(string[] args)
@@ -93,10 +95,10 @@ namespace p1exam
                 TextWriter text=new StreamWriter("list.xml");
                 serializer.Serialize(text, colectie);
                 text.Close();
-                file1.Close();
-                file2.Close();
             }
             else Console.WriteLine("Nu sunt egale ca dimensiune!!!");
+            file1.Close();
+            file2.Close();
             Console.ReadKey();
         }
     }
