@@ -25,9 +25,9 @@ namespace director
         {
             bool isValidPath = false;
             string path = "";
-            // Loops until an existing folder is entered or "q" is typed; "q" matches no folder
-            // only when it does not exist as a relative path.
-            while (!isValidPath && path != "q")
+            // Loops until an existing folder is entered, "q" is typed or the input ends; "q"
+            // matches no folder only when it does not exist as a relative path.
+            while (!isValidPath && path != "q" && path != null)
             {
                 Console.WriteLine("Directory Path: (q to exit)");
                 path = Console.ReadLine();
@@ -48,8 +48,9 @@ namespace director
             }
 
             String result = "";
-            // Accepts only y, Y, n or N; any other answer asks again.
-            while (result != "n" && result != "N" && result != "Y" && result != "y")
+            // Accepts only y, Y, n or N; any other answer asks again, and the end of the input
+            // erases nothing.
+            while (result != null && result != "n" && result != "N" && result != "Y" && result != "y")
             {
                 Console.WriteLine("Erase all containt of directory? " +  path + " ?  (y/n)");
                 result = Console.ReadLine();

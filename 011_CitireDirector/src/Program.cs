@@ -30,7 +30,7 @@ namespace Citire_Director
                     generator_de_fisiere(CaleDirector);
                 }
             }
-            while (existaCaleaData != true && CaleDirector != "q") ;
+            while (existaCaleaData != true && CaleDirector != "q" && CaleDirector != null) ;
 
             if (existaCaleaData == true)
             {
