@@ -22,8 +22,7 @@ namespace p1exam
         /// </summary>
         public void comparare(object interv)
         {
-            int[] date = new int[2];
-            date = (int[])interv;
+            int[] date = (int[])interv;
             Console.WriteLine("Pozitii in apel:"+ date[0] + " to " + date[1]);
 		    // Every thread calls this on the same Program instance, so this lock makes the chunks
 		    // run one after another.
@@ -39,7 +38,7 @@ namespace p1exam
                    file2.Read(text2, 0, text2.Length);
                    for (int i=0;i<text1.Length;i++)
                    {
-                       if ((text1[i] != text2[i])) 
+                       if (text1[i] != text2[i]) 
                        { 
                            diferit = new Differ();
                            diferit.Pozitie = date[0] + i;
@@ -59,7 +58,7 @@ namespace p1exam
             Program ob = new Program();
             FileStream file1 = new FileStream(path1, FileMode.Open, FileAccess.Read);
             FileStream file2 = new FileStream(path2, FileMode.Open, FileAccess.Read);
-            if ((file1.Length == file2.Length))
+            if (file1.Length == file2.Length)
             {
                 Console.WriteLine("Sunt egale ca dimensiune!!!");
                 size = (int)file1.Length;
