@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Net.NetworkInformation;
 using System.Xml.Serialization;
 using System.IO;
-using retea_xml;
 
 namespace retea_xml
 {
@@ -50,11 +49,11 @@ namespace retea_xml
 
             // One serializer instance handles both writing and reading, since both use the same
             // List<retea> type.
-            var writer = new XmlSerializer(typeof(List<retea>));
+            var serializer = new XmlSerializer(typeof(List<retea>));
             // Relative path: the file is created in, and overwritten each run in, the current
             // working directory.
             var wfile = new StreamWriter("list.xml");
-            writer.Serialize(wfile, lista_retea);
+            serializer.Serialize(wfile, lista_retea);
             // The writer must be closed before the file is reopened for reading, or buffered data
             // may be missing and the file may still be locked.
             wfile.Close();
@@ -64,12 +63,12 @@ namespace retea_xml
 
             var rfile = new StreamReader("list.xml");
 
-            List<retea> lista45 = (List<retea>)writer.Deserialize(rfile);
+            List<retea> lista_citita = (List<retea>)serializer.Deserialize(rfile);
             rfile.Close();
             Console.WriteLine("Termin deserializarea...");
             Console.WriteLine("Printez rezultate...");
 
-            foreach (var n in lista45)
+            foreach (var n in lista_citita)
             {
                 Console.Write(n);
             }
