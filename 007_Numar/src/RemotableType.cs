@@ -23,14 +23,12 @@ namespace Numar
         }
         public string Incercare(int test)
         {
-            bool cond = (test == NumarulDeGhicit);
-            if (cond)
+            if (test == NumarulDeGhicit)
                 return "gata";
             else
             {
                 // Reached only when test differs, so this is effectively test > secret.
-                cond = (test >= NumarulDeGhicit);
-                if(!cond)
+                if(!(test >= NumarulDeGhicit))
                     return "mai mare";
                 else
                     return "mai mic";
