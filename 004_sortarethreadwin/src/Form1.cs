@@ -25,7 +25,7 @@ namespace sortare_thread_win
 
         private void buttonSortare_Click(object sender, EventArgs e)
         {
-            int i, j;
+            int i;
 
             N = int.Parse(textBoxDimensiune.Text);
             // With fewer than N values in [min, max) the loop below would never end.
@@ -92,18 +92,18 @@ namespace sortare_thread_win
         void sort(object poz)
         {
             int aux;
-            int poq = int.Parse(poz.ToString());
+            int pozitie = (int)poz;
 
             lock (v)
             {
                 // Skips the last index, which has no right neighbour.
-                if (poz.ToString() != (N - 1).ToString())
+                if (pozitie != N - 1)
                 {
-                    if (v[poq] > v[poq + 1])
+                    if (v[pozitie] > v[pozitie + 1])
                     {
-                        aux = v[poq];
-                        v[poq] = v[poq + 1];
-                        v[poq + 1] = aux;
+                        aux = v[pozitie];
+                        v[pozitie] = v[pozitie + 1];
+                        v[pozitie + 1] = aux;
 
 
                         // The list is the UI thread's: afis runs there, later, on a copy of this step.
