@@ -67,7 +67,7 @@ namespace cautare_fisier_thread
         private void buttonCauta_Click(object sender, EventArgs e)
         {
             FileStream fs = new FileStream("text.txt", FileMode.Open, FileAccess.Read);
-            Thread[] targets = new Thread[10];
+            Thread[] threads = new Thread[10];
             fs.Seek(0, SeekOrigin.Begin);
             sr = new StreamReader(fs);
             // Reset count and list so each search reports only its own matches.
@@ -78,13 +78,13 @@ namespace cautare_fisier_thread
             // Handles at most ten lines, stopping earlier at end of file.
             for (int nrl = 0; nrl < 10 && !sr.EndOfStream; nrl++)
             {
-                targets[nrl] = new Thread(new ParameterizedThreadStart(cauta));
+                threads[nrl] = new Thread(new ParameterizedThreadStart(cauta));
                 string mesaj1 = "Thread-ul " + (nrl + 1) + "  a inceput executia la " + DateTime.Now.Hour + ":"
                 + DateTime.Now.Minute + ":" + DateTime.Now.Second;
                 listBoxInformatii.Items.Add(mesaj1);
-                targets[nrl].Start(nrl + 1);
+                threads[nrl].Start(nrl + 1);
                 // Join keeps the threads in line order, each reading the next line.
-                targets[nrl].Join();
+                threads[nrl].Join();
                 listBoxInformatii.Items.AddRange(gasite.ToArray());
                 gasite.Clear();
                 string mesaj2 = "Thread-ul " + (nrl + 1) + " a terminat executia la " + DateTime.Now.Hour + ":"
