@@ -129,15 +129,15 @@ namespace Citire_Director
             // grows by one per file; the event is never raised here.
             unEvent += new threadDelegate(afisare_mesaj);
 
-            FileStream fs = System.IO.File.Open(path, System.IO.FileMode.Open, System.IO.FileAccess.Read);
-            fs.Seek(0, System.IO.SeekOrigin.Begin);
+            FileStream fs = File.Open(path, FileMode.Open, FileAccess.Read);
+            fs.Seek(0, SeekOrigin.Begin);
 
             // Reads up to 80 bytes per pass; the last pass may return fewer, so only citit bytes
             // are decoded. A 25-byte sample file prints in one pass, then the next Read returns 0
             // and ends the loop.
             while ((citit = fs.Read(bytes, 0, 80)) > 0)
             {
-                System.Console.WriteLine(Thread.CurrentThread.ManagedThreadId + " " + path
+                Console.WriteLine(Thread.CurrentThread.ManagedThreadId + " " + path
                     + " am citit inca 10 biti:" + Encoding.UTF8.GetString(bytes, 0, citit));
                 
                 // Calls the handler directly, not through unEvent.
@@ -149,7 +149,7 @@ namespace Citire_Director
 
         private static void afisare_mesaj(String message)
         {
-            System.Console.WriteLine("[{0}] -{1}.", Thread.CurrentThread.ManagedThreadId, message);
+            Console.WriteLine("[{0}] -{1}.", Thread.CurrentThread.ManagedThreadId, message);
         }
     }
 }
